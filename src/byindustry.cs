@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
 using System.Drawing;
 
 namespace Dashboard
@@ -387,6 +388,18 @@ namespace Dashboard
                 }
             }
             
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            copyAlltoClipboard();
+            Excel.Application xlexcel = new Excel.Application();
+            xlexcel.Visible = true;
+            Excel.Workbook xlWorkBook = xlexcel.Workbooks.Add(Missing.Value);
+            Excel.Worksheet xlWorkSheet = (Excel.Worksheet)xlWorkBook.Worksheets[1];
+            Excel.Range CR = (Excel.Range)xlWorkSheet.Cells[1, 1];
+            CR.Select();
+            xlWorkSheet.PasteSpecial(Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, true);
         }
 
         private void copyAlltoClipboard()
