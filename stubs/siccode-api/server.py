@@ -31,8 +31,9 @@ def by_code(length, code):
 
 def by_keyword(length, keyword):
     return [{"Industry": row["division"], f"siccode-{length}digit": c, f"siccodetext-{length}digit-industry": row["title"],
-             f"noofcompanies-{length}digit-industry": counts(c)[0], f"empsize-{length}digit-industry": counts(c)[1]}
-            for c, row in CODES.items() if str(len(c)) == length and keyword.lower() in row["title"].lower()]
+             f"noofcompanies-{length}digit-industry": companies, f"empsize-{length}digit-industry": employees}
+            for c, row in CODES.items() if str(len(c)) == length and keyword.lower() in row["title"].lower()
+            for companies, employees in [counts(c)]]
 
 
 def lookup(query):
