@@ -94,7 +94,7 @@ namespace Dashboard
                 client.DefaultRequestHeaders.Add("User-Agent", "Mozilla/5.0 (X11; Linux i686; rv:84.0) Gecko/20100101 Firefox/84.0");
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                String apicall = "/siccodeapi/api/?key=" + apitoken + "&siccode" + helper + "digit=" + sic;
+                String apicall = "/siccodeapi/api/?key=" + Uri.EscapeDataString(apitoken) + "&siccode" + helper + "digit=" + sic;
                 for (int i = 0; i <= 3; i++)
                 {
                     await Task.Delay(1000);
@@ -103,6 +103,7 @@ namespace Dashboard
                     if (resp.Contains("Too many requests made from this IP"))
                     {
                         await Task.Delay(2000);
+                        if (i < 3) continue;
                     }
                     else if (resp.Contains("No such token exists"))
                     {
@@ -182,6 +183,7 @@ namespace Dashboard
                     }
                     catch (Exception)
                     {
+                        jObject = null;
                     }
                     try
                     {
@@ -302,6 +304,7 @@ namespace Dashboard
                         lblstatus.Text = "Status: Runnning";
                         await Task.Run(() => request(line, line.Length.ToString(), token, txtbox_apitoken.Text.Trim())).ContinueWith(t =>
                         {
+                            t.GetAwaiter().GetResult();
                             lbltxtchange("Status: Completed");
                         });
                         count = count - 1;
@@ -314,11 +317,11 @@ namespace Dashboard
                             break;
                         }
                     }
-                    catch (OperationCanceledException er)
+                    catch (Exception er)
                     {
                         lblstatus.Text = "Status: Error";
                         MessageBox.Show("Error - contact support.", "Info!");
-                        await WriteErrorLog.ErrorLog(er.ToString(), er.InnerException.ToString());
+                        await WriteErrorLog.ErrorLog(er.ToString(), er.InnerException?.ToString());
                         count = 0;
                         break;
 

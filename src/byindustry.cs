@@ -95,7 +95,7 @@ namespace Dashboard
 
 
 
-                string apicall = "/siccodeapi/api/?key="+apitoken+"&keyword="+Uri.EscapeDataString(keyword)+"&codeLength="+codeLength;
+                string apicall = "/siccodeapi/api/?key="+Uri.EscapeDataString(apitoken)+"&keyword="+Uri.EscapeDataString(keyword)+"&codeLength="+codeLength;
                 
 
                     int i = 0;
@@ -112,6 +112,7 @@ namespace Dashboard
                         }
                         catch (Exception)
                         {
+                            dataCount = 0;
                         }
 
 
@@ -121,6 +122,8 @@ namespace Dashboard
                         if (resp.Contains("Too many requests made from this IP"))
                         {
                             await Task.Delay(2000);
+                            i++;
+                            if (i <= 3) continue;
                         }
 
                         else if (resp.ToLower().Contains("no credits left"))
@@ -251,6 +254,7 @@ namespace Dashboard
 
                             }
 
+                            break;
                         }
                         else
                         {
@@ -322,7 +326,7 @@ namespace Dashboard
                     try
                     {
                         lblstatus.Text = "Status: Runnning";
-                        await Task.Run(() => request(keyword, siccodeLength, token, txtbox_apitoken.Text.Trim())).ContinueWith(t => lbltxtchange("Status: Completed"));
+                        await Task.Run(() => request(keyword, siccodeLength, token, txtbox_apitoken.Text.Trim())).ContinueWith(t => { t.GetAwaiter().GetResult(); lbltxtchange("Status: Completed"); });
                         count--;
                         remaininglbl.Text = "Remaining: " + count.ToString();
                         if (token.IsCancellationRequested)
@@ -332,7 +336,7 @@ namespace Dashboard
                             break;
                         }
                     }
-                    catch (OperationCanceledException ex)
+                    catch (Exception ex)
                     {
                         
                         lblstatus.Text = "Status: Error";

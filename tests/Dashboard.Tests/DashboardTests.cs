@@ -22,9 +22,9 @@ namespace Dashboard.Tests
             while (!File.Exists(Path.Combine(root, "stubs", "siccode-api", "server.py")))
                 root = Path.GetDirectoryName(root);
             string accounts = Path.Combine(DashboardTests.Dir, "accounts.json");
-            File.WriteAllText(accounts, "{\"tokens\": {\"code\": \"pat\", \"keyword\": \"kim\", \"trial\": \"tom\"}, \"users\": {"
+            File.WriteAllText(accounts, "{\"tokens\": {\"code+1\": \"pat\", \"keyword+1\": \"kim\", \"trial\": \"tom\", \"spent\": \"sam\"}, \"users\": {"
                 + "\"pat\": {\"type\": \"premiumToken\", \"credits\": 10}, \"kim\": {\"type\": \"premiumToken\", \"credits\": 10},"
-                + " \"tom\": {\"type\": \"trialToken\", \"credits\": 10}}}");
+                + " \"tom\": {\"type\": \"trialToken\", \"credits\": 10}, \"sam\": {\"type\": \"premiumToken\", \"credits\": 0}}}");
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -67,17 +67,27 @@ namespace Dashboard.Tests
                 .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()).ToArray()).ToArray();
         }
 
-        // Sets the lines as Open does, clicks Get Data and pumps messages until Get Data is enabled again.
+        // Sets the lines as Open does, clicks Get Data and pumps messages until Get Data is enabled again,
+        // pressing OK on each message box (a form of System.Windows.Forms itself) that the run shows.
         private static string[][] GetData(Form screen, params string[] lines)
         {
             screen.GetType().GetField("allLinesText", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, lines.ToList());
             var start = Field<Button>(screen, "btnstart");
-            start.PerformClick();
-            var deadline = DateTime.Now.AddSeconds(60);
-            while (!start.Enabled && DateTime.Now < deadline)
+            using (var dismiss = new System.Windows.Forms.Timer { Interval = 200 })
             {
-                Application.DoEvents();
-                Thread.Sleep(20);
+                dismiss.Tick += (sender, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Assembly == typeof(Form).Assembly).ToList())
+                        box.Close();
+                };
+                dismiss.Start();
+                start.PerformClick();
+                var deadline = DateTime.Now.AddSeconds(60);
+                while (!start.Enabled && DateTime.Now < deadline)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
             }
             Assert.True(start.Enabled, "Get Data did not finish");
             return Rows(screen);
@@ -105,9 +115,9 @@ namespace Dashboard.Tests
         [Fact]
         public void GetDataBySicCodeFillsARowPerCode()
         {
-            using (var screen = Show<bySiccode>("code"))
+            using (var screen = Show<bySiccode>("code+1"))
             {
-                Assert.Equal("code", Field<TextBox>(screen, "txtbox_apitoken").Text);
+                Assert.Equal("code+1", Field<TextBox>(screen, "txtbox_apitoken").Text);
                 var rows = GetData(screen, "12", "1011");
                 Assert.Equal(new[] { "Mining", "12", "Coal Mining", "1600", "77780", "122,123,124" }, rows[0]);
                 Assert.Equal(new[] { "Mining", "1011", "Iron Ores", "45", "5210", "NA" }, rows[1]);
@@ -120,7 +130,7 @@ namespace Dashboard.Tests
         [Fact]
         public void GetDataByKeywordFillsARowPerMatchingCode()
         {
-            using (var screen = Show<byindustry>("keyword"))
+            using (var screen = Show<byindustry>("keyword+1"))
             {
                 Field<ComboBox>(screen, "sicCodelength").SelectedIndex = 2;
                 var rows = GetData(screen, "mining", "mi", "zzzz");
@@ -145,6 +155,58 @@ namespace Dashboard.Tests
                 Assert.Equal(new[] { "NotFound/Invalid input", "99" }, rows[1].Take(2));
                 Assert.Equal(2, rows.Length);
                 Assert.Contains("/siccodeapi/api/?siccode2digit=99", File.ReadAllText(Path.Combine(Dir, "error.log")));
+            }
+        }
+
+        [Fact]
+        public void ARefusedKeywordGetsItsStatusRowAfterANoDataOne()
+        {
+            using (var screen = Show<byindustry>("trial"))
+            {
+                Field<ComboBox>(screen, "sicCodelength").SelectedIndex = 0;
+                var row = GetData(screen, "zzzz").Single();
+                Assert.Equal(new[] { "No data", "zzzz" }, new[] { row[0], row[5] });
+                Field<ComboBox>(screen, "sicCodelength").SelectedIndex = 2;
+                row = GetData(screen, "mining").Single();
+                Assert.Equal(new[] { "Forbidden", "mining" }, new[] { row[0], row[5] });
+            }
+        }
+
+        // An account without credits ends the run by a cancellation inside the lookup; an API out of reach, by a failed request.
+        [Fact]
+        public void ACancelledOrFailedLookupEndsTheRunAsAnError()
+        {
+            using (var screen = Show<bySiccode>("spent"))
+            {
+                Assert.Equal("No Credits Left", GetData(screen, "12", "1011").Single()[0]);
+                Assert.Equal("Status: Error", Field<Label>(screen, "lblstatus").Text);
+            }
+            using (var screen = Show<byindustry>("spent"))
+            {
+                Assert.Equal("Credits Expired", GetData(screen, "mining", "coal").Single()[0]);
+                Assert.Equal("Status: Error", Field<Label>(screen, "lblstatus").Text);
+            }
+            string proxy = Environment.GetEnvironmentVariable("http_proxy");
+            var closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            closed.Stop();
+            Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port);
+            try
+            {
+                using (var screen = Show<bySiccode>("code+1"))
+                {
+                    Assert.Empty(GetData(screen, "12"));
+                    Assert.Equal("Status: Error", Field<Label>(screen, "lblstatus").Text);
+                }
+                using (var screen = Show<byindustry>("keyword+1"))
+                {
+                    Assert.Empty(GetData(screen, "mining"));
+                    Assert.Equal("Status: Error", Field<Label>(screen, "lblstatus").Text);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("http_proxy", proxy);
             }
         }
 
