@@ -25,10 +25,7 @@ namespace Dashboard.Tests
             File.WriteAllText(accounts, "{\"tokens\": {\"code+1\": \"pat\", \"keyword+1\": \"kim\", \"trial\": \"tom\", \"spent\": \"sam\"}, \"users\": {"
                 + "\"pat\": {\"type\": \"premiumToken\", \"credits\": 10}, \"kim\": {\"type\": \"premiumToken\", \"credits\": 10},"
                 + " \"tom\": {\"type\": \"trialToken\", \"credits\": 10}, \"sam\": {\"type\": \"premiumToken\", \"credits\": 0}}}");
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int port = FreePort();
             server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(root, "stubs", "siccode-api", "server.py") + "\" \"" + accounts + "\" " + port) { UseShellExecute = false });
             for (int i = 0; i < 100; i++)
             {
@@ -41,6 +38,16 @@ namespace Dashboard.Tests
         public void Dispose()
         {
             server.Kill();
+        }
+
+        // A port on this machine that nothing listens on.
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
     }
 
@@ -187,10 +194,7 @@ namespace Dashboard.Tests
                 Assert.Equal("Status: Error", Field<Label>(screen, "lblstatus").Text);
             }
             string proxy = Environment.GetEnvironmentVariable("http_proxy");
-            var closed = new TcpListener(IPAddress.Loopback, 0);
-            closed.Start();
-            closed.Stop();
-            Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port);
+            Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + SicApi.FreePort());
             try
             {
                 using (var screen = Show<bySiccode>("code+1"))
