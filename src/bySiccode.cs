@@ -69,7 +69,7 @@ namespace Dashboard
             dgvItems.ColumnHeadersDefaultCellStyle.ForeColor = Color.White;
         }
 
-        private void frmAnalytics_Load(object sender, EventArgs e)
+        private void bySiccode_Load(object sender, EventArgs e)
         {
             StyleDatagridview();
             btnexport.Enabled = false;
@@ -344,7 +344,7 @@ namespace Dashboard
             this.Invoke(new Action(() => { lblstatus.Text = status; }));
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void open_textfile_Click(object sender, EventArgs e)
         {
             Stream myStream = null;
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
@@ -377,7 +377,7 @@ namespace Dashboard
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnexport_Click(object sender, EventArgs e)
         {
             copyAlltoClipboard();
             Excel.Application xlexcel = new Excel.Application();
@@ -573,7 +573,7 @@ namespace Dashboard
             this.btnexport.TabIndex = 1;
             this.btnexport.Text = "Export";
             this.btnexport.UseVisualStyleBackColor = true;
-            this.btnexport.Click += new System.EventHandler(this.button1_Click);
+            this.btnexport.Click += new System.EventHandler(this.btnexport_Click);
 
             this.checkBox1.AutoSize = true;
             this.checkBox1.Checked = true;
@@ -595,7 +595,7 @@ namespace Dashboard
             this.open_textfile.TabIndex = 3;
             this.open_textfile.Text = "Open";
             this.open_textfile.UseVisualStyleBackColor = true;
-            this.open_textfile.Click += new System.EventHandler(this.button2_Click);
+            this.open_textfile.Click += new System.EventHandler(this.open_textfile_Click);
 
             this.openFileDialog1.FileName = "readtxtfile";
 
@@ -695,7 +695,7 @@ namespace Dashboard
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "bySiccode";
             this.Text = "frmAnalytics";
-            this.Load += new System.EventHandler(this.frmAnalytics_Load);
+            this.Load += new System.EventHandler(this.bySiccode_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvItems)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

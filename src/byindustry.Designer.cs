@@ -129,7 +129,7 @@ namespace Dashboard
             this.btnexport.TabIndex = 1;
             this.btnexport.Text = "Export";
             this.btnexport.UseVisualStyleBackColor = true;
-            this.btnexport.Click += new System.EventHandler(this.button1_Click);
+            this.btnexport.Click += new System.EventHandler(this.btnexport_Click);
             // 
             // checkBox1
             // 
@@ -155,7 +155,7 @@ namespace Dashboard
             this.open_textfile.TabIndex = 3;
             this.open_textfile.Text = "Open";
             this.open_textfile.UseVisualStyleBackColor = true;
-            this.open_textfile.Click += new System.EventHandler(this.button2_Click);
+            this.open_textfile.Click += new System.EventHandler(this.open_textfile_Click);
             // 
             // openFileDialog1
             // 
@@ -291,7 +291,7 @@ namespace Dashboard
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "byindustry";
             this.Text = "frmAnalytics";
-            this.Load += new System.EventHandler(this.frmAnalytics_Load);
+            this.Load += new System.EventHandler(this.byindustry_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvItems)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

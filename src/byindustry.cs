@@ -63,7 +63,7 @@ namespace Dashboard
             dgvItems.ColumnHeadersDefaultCellStyle.ForeColor = Color.White;
         }
 
-        private void frmAnalytics_Load(object sender, EventArgs e)
+        private void byindustry_Load(object sender, EventArgs e)
         {
             sicCodelength.SelectedIndex = 1;
             populatedatagridview();
@@ -362,7 +362,7 @@ namespace Dashboard
                 lblstatus.Text = status;
             });
         }
-        private void button2_Click(object sender, EventArgs e)
+        private void open_textfile_Click(object sender, EventArgs e)
         {
             Stream myStream = null;
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
@@ -394,7 +394,7 @@ namespace Dashboard
             
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnexport_Click(object sender, EventArgs e)
         {
             copyAlltoClipboard();
             Excel.Application xlexcel = new Excel.Application();
