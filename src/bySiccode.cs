@@ -84,7 +84,7 @@ namespace Dashboard
             }
 
         }
-        public async Task request(string sic, string helper, CancellationToken token, string apitoken)
+        public async Task request(string sic, string codeLength, CancellationToken token, string apitoken)
         {
             using (client = new HttpClient())
             {
@@ -94,7 +94,7 @@ namespace Dashboard
                 client.DefaultRequestHeaders.Add("User-Agent", "Mozilla/5.0 (X11; Linux i686; rv:84.0) Gecko/20100101 Firefox/84.0");
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                String apicall = "/siccodeapi/api/?key=" + Uri.EscapeDataString(apitoken) + "&siccode" + helper + "digit=" + sic;
+                String apicall = "/siccodeapi/api/?key=" + Uri.EscapeDataString(apitoken) + "&siccode" + codeLength + "digit=" + sic;
                 for (int i = 0; i <= 3; i++)
                 {
                     await Task.Delay(1000);
@@ -150,7 +150,7 @@ namespace Dashboard
                     {
                         try
                         {
-                            if (int.Parse(helper) > 2)
+                            if (int.Parse(codeLength) > 2)
                             {
                                 if (resp.Contains("You cannot access this service"))
                                 {
@@ -159,7 +159,7 @@ namespace Dashboard
                                 }
                             }
                             await adddataAsync(response.StatusCode.ToString() + "/Invalid input", sic.ToString(), response.StatusCode.ToString() + "/Invalid input", response.StatusCode.ToString() + "/Invalid input", response.StatusCode.ToString() + "/Invalid input", response.StatusCode.ToString() + "/Invalid input");
-                            await WriteErrorLog.ErrorLog("/siccodeapi/api/?siccode" + helper + "digit=" + sic, response.StatusCode.ToString());
+                            await WriteErrorLog.ErrorLog("/siccodeapi/api/?siccode" + codeLength + "digit=" + sic, response.StatusCode.ToString());
                             return;
 
 
@@ -209,10 +209,10 @@ namespace Dashboard
 
 
                     JToken siccodeindustry = jObject[dataChange]["Industry"];
-                    String siccode = "siccode-" + helper + "digit";
+                    String siccode = "siccode-" + codeLength + "digit";
                     JToken siccodegrp = jObject[dataChange][siccode];
 
-                    String siccodetext = "siccodetext-" + helper + "digit-industry";
+                    String siccodetext = "siccodetext-" + codeLength + "digit-industry";
                     JToken siccodegrptxt = jObject[dataChange][siccodetext];
                     JToken company_size = jObject[dataChange]["total-company-size"];
                     JToken emp_size = jObject[dataChange]["emp-size"];
