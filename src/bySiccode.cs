@@ -43,7 +43,7 @@ namespace Dashboard
         public async Task<bool> getCreditCount(string tokenType, string credits)
         {
             await Task.Yield();
-            if (tokenType.ToString().Equals("trialToken"))
+            if (tokenType.Equals("trialToken"))
             {
                 isPremium = false;
                 return isPremium;
@@ -158,7 +158,7 @@ namespace Dashboard
                                     return;
                                 }
                             }
-                            await adddataAsync(response.StatusCode.ToString() + "/Invalid input", sic.ToString(), response.StatusCode.ToString() + "/Invalid input", response.StatusCode.ToString() + "/Invalid input", response.StatusCode.ToString() + "/Invalid input", response.StatusCode.ToString() + "/Invalid input");
+                            await adddataAsync(response.StatusCode.ToString() + "/Invalid input", sic, response.StatusCode.ToString() + "/Invalid input", response.StatusCode.ToString() + "/Invalid input", response.StatusCode.ToString() + "/Invalid input", response.StatusCode.ToString() + "/Invalid input");
                             await WriteErrorLog.ErrorLog("/siccodeapi/api/?siccode" + codeLength + "digit=" + sic, response.StatusCode.ToString());
                             return;
 
@@ -195,7 +195,7 @@ namespace Dashboard
                     }
                     catch (Exception er)
                     {
-                        await WriteErrorLog.ErrorLog(er.ToString(), er.Message.ToString());
+                        await WriteErrorLog.ErrorLog(er.ToString(), er.Message);
                     }
                     dataChange = ("Data Recieved");
 
@@ -237,7 +237,7 @@ namespace Dashboard
                     }
                     catch (Exception er)
                     {
-                        await WriteErrorLog.ErrorLog(er.ToString(), er.Message.ToString());
+                        await WriteErrorLog.ErrorLog(er.ToString(), er.Message);
                         return;
                     }
 
@@ -434,7 +434,7 @@ namespace Dashboard
                 txtbox_apitoken.Enabled = true;
                 remaininglbl.Text = ("Remaining: " + count.ToString());
             }
-            catch (Exception er)
+            catch (Exception)
             {
                 MessageBox.Show("Error - task not started yet", "Error!");
             }
@@ -459,7 +459,7 @@ namespace Dashboard
                 }
 
             }
-            catch (Exception er)
+            catch (Exception)
             {
                 MessageBox.Show("Please open the software as administrator.", "Info");
             }

@@ -135,7 +135,7 @@ namespace Dashboard
                                 this.Invoke((Action)(() =>
                                 {
                                     MessageBox.Show("Credits Expired - Upgrade Account", "Info");
-                                    lblcredits_remaining.Text = "Remaining Credits: " + "0";
+                                    lblcredits_remaining.Text = "Remaining Credits: 0";
                                 }));
                                 TaskCancellation(token);
                                 break;
@@ -209,7 +209,7 @@ namespace Dashboard
                                 var typeOfCredits = jObject["Data Recieved"][dataCount - 1]["type"];
                                 var creditsLeft = jObject["Data Recieved"][dataCount - 1]["credits"];
 
-                                typeOfCredits = typeOfCredits == null ? "NA" : typeOfCredits; ;
+                                typeOfCredits = typeOfCredits == null ? "NA" : typeOfCredits;
 
 
                                 creditsLeft = creditsLeft == null ? "NA" : creditsLeft;
@@ -230,13 +230,13 @@ namespace Dashboard
                                 siccodeIndustry = siccodeIndustry == null ? "NA" : siccodeIndustry;
                                 companySize = companySize == null ? "NA" : companySize;
                                 emp_Size = emp_Size == null ? "NA" : emp_Size;
-                                int.TryParse((creditsLeft).ToString(), out int totalcredit);
+                                int.TryParse(creditsLeft.ToString(), out int totalcredit);
                                 if (totalcredit == 0)
                                 {
                                     this.Invoke((Action)(() =>
                                     {
                                         MessageBox.Show("Credits Expired - Upgrade the account", "Info");
-                                        lblcredits_remaining.Text = "Remaining Credits: " + "0";
+                                        lblcredits_remaining.Text = "Remaining Credits: 0";
                                     }));
                                     await adddataAsync("Credits Expired", "Credits Expired", "Credits Expired", "Credits Expired", "Credits Expired", "Credits Expired");
                                     TaskCancellation(token);
